@@ -10,7 +10,7 @@ namespace GeneXus.Programs {
    {
       protected void E161N2( )
       {
-         AV25PageActual = (long)(AV25PageActual-1) ;
+         AV25PageActual = (int)(AV25PageActual-1) ;
          AssignAttri("", false, "AV25PageActual", StringUtil.LTrimStr( (decimal)(AV25PageActual), 8, 0));
          /* 'PAGE ANTERIOR' Routine */
          S202 ();
@@ -25,7 +25,7 @@ namespace GeneXus.Programs {
 
       protected void E171N2( )
       {
-         AV25PageActual = (long)(AV25PageActual+1) ;
+         AV25PageActual = (int)(AV25PageActual+1) ;
          AssignAttri("", false, "AV25PageActual", StringUtil.LTrimStr( (decimal)(AV25PageActual), 8, 0));
          /* 'PAGE SIGUIENTE' Routine */
          S202 ();
@@ -40,7 +40,7 @@ namespace GeneXus.Programs {
 
       protected void E181N2( )
       {
-         AV25PageActual = (long)(AV39TotalPage) ;
+         AV25PageActual = (int)(AV39TotalPage) ;
          AssignAttri("", false, "AV25PageActual", StringUtil.LTrimStr( (decimal)(AV25PageActual), 8, 0));
          /* 'PAGE ULTIMA' Routine */
          S202 ();

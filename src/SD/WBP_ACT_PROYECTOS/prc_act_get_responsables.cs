@@ -194,7 +194,7 @@ namespace GeneXus.Programs
 			if ( def == null )
 			{
 				def = new CursorDef[1];
-				def[0] = new CursorDef("P004V2", "SELECT T1.ProyResponsable, T1.ProyEstReg, T1.ProyId, T2.UsuarioNombre AS ProyNomUsuSel FROM (public.TBPROYECTO T1 INNER JOIN public.TBUSUARIO T2 ON T2.UsuarioCod = T1.ProyResponsable) WHERE (T1.ProyEstReg <> 'E'::bpchar) ORDER BY T1.ProyResponsable  ", true, GxErrorMask.GX_NOMASK, false, this,1,0,false ,false );
+				def[0] = new CursorDef("P004V2", "SELECT T1.[ProyResponsable], T1.[ProyEstReg], T1.[ProyId], T2.[OrgCNomC] AS ProyNomUsuSel FROM ([ACMPROY10] T1 WITH (NOLOCK) INNER JOIN [ORGC] T2 WITH (NOLOCK) ON T2.[OrgCUseCod] = T1.[ProyResponsable]) WHERE (T1.[ProyEstReg] <> 'E') ORDER BY T1.[ProyResponsable] ", true, GxErrorMask.GX_NOMASK, false, this,1,0,false ,false );
 			}
 		}
 

@@ -255,8 +255,8 @@ namespace GeneXus.Programs
 			if ( def == null )
 			{
 				def = new CursorDef[2];
-				def[0] = new CursorDef("P000G2", "SELECT ProyId, ProyEstReg, ProyResponsable AS RProyUsu FROM (Select ProyId, ProyResponsable, ProyEstReg from public.TBPROYECTO WHERE ProyId = ?) AS TMP1 WHERE ProyEstReg = 'A' ORDER BY ProyId ", true, GxErrorMask.GX_NOMASK, false, this,0,0,false ,false );
-				def[1] = new CursorDef("P000G3", "SELECT OrgCUseCod, OrgCUseApePat, OrgCUseNom, OrgCNomC FROM public.VW_ORGANIGRAMA WHERE OrgCUseCod = ( ?) ORDER BY OrgCUseCod ", true, GxErrorMask.GX_NOMASK, false, this,0,0,false ,false );
+				def[0] = new CursorDef("P000G2", "SELECT [ProyId], [RProyEstReg], [RProyUsu] FROM [ACMPROY20] WITH (NOLOCK) WHERE ([ProyId] = @AV9ProyId) AND ([RProyEstReg] = 'A') ORDER BY [ProyId], [RProyUsu] ", true, GxErrorMask.GX_NOMASK, false, this,0,0,false ,false );
+				def[1] = new CursorDef("P000G3", "SELECT TOP 1 [OrgCUseCod], [OrgCUseApePat], [OrgCUseNom], [OrgCNomC] FROM [ORGC] WITH (NOLOCK) WHERE [OrgCUseCod] = @RProyUsu ORDER BY [OrgCUseCod] ", true, GxErrorMask.GX_NOMASK, false, this,0,0,false ,false );
 			}
 		}
 

@@ -188,6 +188,14 @@ namespace GeneXus.Programs {
 
 	public class prc_get_proyid_list__default : DataStoreHelperBase, IDataStoreHelper
 	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+				 new ForEachCursor(def[0])
+			};
+		}
+
 		protected Object[] conditional_P004B2(IGxContext context, string A29RProyUsu, GxSimpleCollection<string> AV8RProyUsu, string A21ProyEstReg, string A518RProyEstReg )
 		{
 			String sWhereString = "" ;

@@ -683,11 +683,100 @@ namespace GeneXus.Programs
 
 	public class prc_generar_sdtexcel__default : DataStoreHelperBase, IDataStoreHelper
 	{
+		protected Object[] conditional_P004R2( IGxContext context ,
+		                                       GxSimpleCollection<string> AV20ProyResponsable ,
+		                                       GxSimpleCollection<string> AV10ProyEstado ,
+		                                       GxSimpleCollection<string> AV19ProyTipo ,
+		                                       GxSimpleCollection<short> AV16ProyPrioridad ,
+		                                       GxSimpleCollection<string> AV22CProyId ,
+		                                       GxSimpleCollection<string> AV15ProyTipoAreaGraf ,
+		                                       string AV9ProyNom ,
+		                                       DateTime AV18desde_ProyFchSol ,
+		                                       DateTime AV17hasta_ProyFchSol ,
+		                                       int AV21RProyUsu_Count )
+		{
+			String sWhereString = "" ;
+			String scmdbuf ;
+			short[] GXv_int2 = new short[10];
+			scmdbuf = "SELECT T1.[ProyClieId], T1.[ProyAreSolId], T1.[ProyId], T1.[ProyTipoAreaGraf], T1.[ProyPrioridad], T1.[ProyFchRep], T1.[ProyFchFin], T1.[ProyTipo], T1.[ProyEstado], T1.[ProyResponsable], T1.[ProyEstReg], T1.[ProySolPor], T3.[AreSolNom] AS ProyAreSol, T2.[ClieNom] AS ProyClie, T1.[ProyDes], T1.[ProyNom], T1.[ProyFchSol], T1.[ProyFchIni], T1.[ProyAvance], T1.[ProyHorTot], T1.[ProyPerTot], T4.[OrgCNomC] AS ProyOrgCUsuNomC, T1.[ProyEdit] FROM ((([ACMPROY10] T1 WITH (NOLOCK) LEFT JOIN [ACMCLIE] T2 WITH (NOLOCK) ON T2.[ClieId] = T1.[ProyClieId]) LEFT JOIN [ACMARESOL] T3 WITH (NOLOCK) ON T3.[AreSolId] = T1.[ProyAreSolId]) LEFT JOIN [ORGC] T4 WITH (NOLOCK) ON T4.[OrgCUseCod] = T1.[ProyResponsable])";
+			AddWhere(ref sWhereString, "(T1.[ProyEstReg] <> 'E')");
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV9ProyNom)) )
+			{
+				AddWhere(ref sWhereString, "((T1.[ProyNom] like '%' + @lV9ProyNom) or (T1.[ProyDes] like '%' + @lV9ProyNom1) or (T2.[ClieNom] like '%' + @lV9ProyNom2) or (T3.[AreSolNom] like '%' + @lV9ProyNom3) or (T1.[ProySolPor] like '%' + @lV9ProyNom4) or (T1.[ProyId] like '%' + @lV9ProyNom5))");
+			}
+			else
+			{
+				GXv_int2[0] = 1;
+				GXv_int2[1] = 1;
+				GXv_int2[2] = 1;
+				GXv_int2[3] = 1;
+				GXv_int2[4] = 1;
+				GXv_int2[5] = 1;
+			}
+			if ( ! (DateTime.MinValue==AV18desde_ProyFchSol) )
+			{
+				AddWhere(ref sWhereString, "(T1.[ProyFchSol] >= @AV18desde_ProyFchSol)");
+			}
+			else
+			{
+				GXv_int2[6] = 1;
+			}
+			GXv_int2[7] = 1;
+			if ( ! (DateTime.MinValue==AV17hasta_ProyFchSol) )
+			{
+				AddWhere(ref sWhereString, "(T1.[ProyFchSol] <= @AV17hasta_ProyFchSol)");
+			}
+			else
+			{
+				GXv_int2[8] = 1;
+			}
+			GXv_int2[9] = 1;
+			if ( AV20ProyResponsable.Count > 0 )
+			{
+				AddWhere(ref sWhereString, "("+new GxDbmsUtils( new GxSqlServer()).ValueList(AV20ProyResponsable, "T1.[ProyResponsable] IN (", ")")+")");
+			}
+			if ( AV10ProyEstado.Count > 0 )
+			{
+				AddWhere(ref sWhereString, "("+new GxDbmsUtils( new GxSqlServer()).ValueList(AV10ProyEstado, "T1.[ProyEstado] IN (", ")")+")");
+			}
+			if ( AV19ProyTipo.Count > 0 )
+			{
+				AddWhere(ref sWhereString, "("+new GxDbmsUtils( new GxSqlServer()).ValueList(AV19ProyTipo, "T1.[ProyTipo] IN (", ")")+")");
+			}
+			if ( AV16ProyPrioridad.Count > 0 )
+			{
+				AddWhere(ref sWhereString, "("+new GxDbmsUtils( new GxSqlServer()).ValueList(AV16ProyPrioridad, "T1.[ProyPrioridad] IN (", ")")+")");
+			}
+			if ( AV21RProyUsu_Count > 0 )
+			{
+				AddWhere(ref sWhereString, "("+new GxDbmsUtils( new GxSqlServer()).ValueList(AV22CProyId, "T1.[ProyId] IN (", ")")+")");
+			}
+			if ( AV15ProyTipoAreaGraf.Count > 0 )
+			{
+				AddWhere(ref sWhereString, "("+new GxDbmsUtils( new GxSqlServer()).ValueList(AV15ProyTipoAreaGraf, "T1.[ProyTipoAreaGraf] IN (", ")")+")");
+			}
+			scmdbuf = scmdbuf + sWhereString;
+			scmdbuf = scmdbuf + " ORDER BY T1.[ProyEstReg], T1.[ProyNom]";
+			return new Object[]{scmdbuf, GXv_int2} ;
+		}
+
+		public override Object[] getDynamicStatement( int cursor ,
+		                                              IGxContext context ,
+		                                              Object[] dynConstraints )
+		{
+			switch ( cursor )
+			{
+				case 0 :
+					return conditional_P004R2(context, (GxSimpleCollection<string>)dynConstraints[1] , (GxSimpleCollection<string>)dynConstraints[3] , (GxSimpleCollection<string>)dynConstraints[5] , (GxSimpleCollection<short>)dynConstraints[7] , (GxSimpleCollection<string>)dynConstraints[9] , (GxSimpleCollection<string>)dynConstraints[11] , (string)dynConstraints[12] , (DateTime)dynConstraints[16] , (DateTime)dynConstraints[17] , (int)dynConstraints[19] );
+			}
+			return base.getDynamicStatement(cursor, context, dynConstraints);
+		}
+
 		public ICursor[] getCursors( )
 		{
 			return new Cursor[] {
-				 new ForEachCursor("P004R2", "SELECT ProyClieId, ProyAreSolId, ProyId, ProyTipoAreaGraf, ProyPrioridad, ProyFchRep, ProyFchFin, ProyTipo, ProyEstado, ProyResponsable, ProyEstReg, ProySolPor, ProyAreSol, ProyClie, ProyDes, ProyNom, ProyFchSol, ProyFchIni, ProyAvance, ProyHorTot, ProyPerTot, ProyOrgCUsuNomC, ProyEdit FROM [Proyecto] WITH (NOLOCK) WHERE (( @AV9ProyNom = '' or ( ( SUBSTRING([ProyResponsable], 1, 50) like '%' + @AV9ProyNom) or ( SUBSTRING([ProyResponsable], 1, 50) like '%' + @AV9ProyNom) or ( SUBSTRING([ProyResponsable], 1, 50) like '%' + @AV9ProyNom) or ( SUBSTRING([ProyResponsable], 1, 50) like @AV9ProyNom + '%') or ( SUBSTRING([ProyResponsable], 1, 50) like @AV9ProyNom + '%')) )) ORDER BY [ProyEstReg], [ProyNom]",true, GxErrorMask.GX_NOMASK, false, this,0,true )
-				, new ForEachCursor("P004R3", "SELECT [ProyId], [RProyEstReg], [RProyUsu] FROM [Proyecto_Responsables] WITH (NOLOCK) WHERE [ProyId] = ( @A16ProyId) ORDER BY [ProyId] ",true, GxErrorMask.GX_NOMASK, false, this,0,true )
+				 new ForEachCursor("P004R2", "scmdbuf",true, GxErrorMask.GX_NOMASK, false, this,0,true )
+				, new ForEachCursor("P004R3", "SELECT [ProyId], [RProyEstReg], [RProyUsu] FROM [ACMPROY20] WITH (NOLOCK) WHERE [ProyId] = ( @A16ProyId) ORDER BY [ProyId], [RProyUsu] ",true, GxErrorMask.GX_NOMASK, false, this,0,true )
 			};
 		}
 
