@@ -462,7 +462,7 @@ namespace GeneXus.Programs {
 
       protected void define_styles( )
       {
-         context.WriteHtmlText( "<style>table{border-collapse:collapse}td,th{border:1px solid #ccc;padding:4px;vertical-align:top}.modal{margin:1em 0}.css_act_miembro{display:inline-block;margin:1px;padding:2px;border-radius:50%;background:#3c8dbc;color:#fff}</style>") ;
+         context.WriteHtmlText( "<style>table{border-collapse:collapse}td,th{border:1px solid #ccc;padding:4px;vertical-align:top}.modal{margin:1em 0}.css_act_miembro{display:inline-block;margin:1px;padding:2px;border-radius:50%;background:#3c8dbc;color:#fff}.fa-search:before{content:'Buscar'}.fa-check-square-o:before{content:'\\2611'}.fa-square-o:before{content:'\\2610'}</style>") ;
       }
 
       protected void include_jscripts( )
