@@ -133,7 +133,6 @@ namespace GeneXus.Application
    public class msglist
    {
       readonly List<string> items = new List<string>();
-      public int DisplayMode { get; set; }
       public int ItemCount => items.Count;
       public void addItem( string text, int type, string attribute ) => items.Add(text);
       public string getItemText( int i ) => items[i - 1];

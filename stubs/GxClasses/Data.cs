@@ -22,7 +22,7 @@ namespace GeneXus.Data.NTier
 
    public enum GxErrorMask { GX_NOMASK = 0, GX_MASKLOOPLOCK = 1 }
    public enum GxCacheFrequency { OFF }
-   public enum GXType { NChar, NVarChar, Date, DateTime, Int16, Int64, Decimal }
+   public enum GXType { NChar }
 
    public class ParDef
    {
