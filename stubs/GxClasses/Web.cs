@@ -189,9 +189,9 @@ namespace GeneXus.Http
       /* Format 0 writes the caption as text, any other format as HTML. */
       public static void gx_label_ctrl( IGxContext context, string name, string caption, string link, string target, string jsonclick, string eventJs, string tags, string cssClass, int format, string style, int visible, int enabled, int hasEvent, string help )
       {
-         string html = format == 0 ? Encode(caption) : caption;
          if ( visible == 0 ) return;
-         if ( ServerEvent(eventJs).Length > 0 ) EventButton(context, name, ServerEvent(eventJs), cssClass, "", html);
+         string html = format == 0 ? Encode(caption) : caption, evt = ServerEvent(eventJs);
+         if ( evt.Length > 0 ) EventButton(context, name, evt, cssClass, "", html);
          else context.WriteHtmlText("<span id=\"" + name + "\" class=\"" + cssClass + "\">" + html + "</span>");
       }
 
