@@ -255,6 +255,8 @@ namespace GeneXus.Programs
          if ( ! new pract_accion_permitida(context).executeUdp( "AC570000000")) {
             CallWebObject(formatLink("wpact_no_autorizado.aspx") + "?" + UrlEncode(StringUtil.RTrim(AV50Pgmdesc)));
             context.wjLocDisableFrm = 1;
+            returnInSub = true;
+            if (true) return;
          }
          GXt_char1 = "";
          new prc_get_formt_fecha(context ).execute(  edtavDesde_proyfchsol_Internalname, out  GXt_char1) ;

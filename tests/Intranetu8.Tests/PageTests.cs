@@ -35,6 +35,10 @@ namespace Intranetu8.Tests
          await using Browser browser = await Browser.SignIn("AC100000000");
          Assert.Equal(HttpStatusCode.Redirect, browser.Status);
          Assert.Equal("wpact_no_autorizado.aspx?Proyectos (Lista)", Uri.UnescapeDataString(browser.Location));
+         await using Browser permitted = await Browser.SignIn();
+         Db.Await("SELECT 1 FROM AACT");
+         System.Threading.Thread.Sleep(300);
+         Assert.Equal(1L, Db.Execute("SELECT COUNT(*) FROM AACT"));
       }
 
       [Fact]
@@ -66,6 +70,12 @@ namespace Intranetu8.Tests
          await browser.Post("_EventName=E'PAGE ANTERIOR'.");
          Assert.Equal("P12", browser.Column("PROYID")[0]);
          Assert.Contains("Mostrando p&#225;gina 1 de 2", browser.Html);
+         await browser.Post("_EventName=E'BUSCAR'.", "vPROYNOM=nada");
+         await browser.Post("_EventName=E'PAGE ANTERIOR'.");
+         await browser.Post("_EventName=E'PAGE ANTERIOR'.");
+         await browser.Post("_EventName=E'BUSCAR'.", "vPROYNOM=");
+         Assert.Contains("Mostrando de 1 a 10 de 12 registros", browser.Html);
+         Assert.DoesNotContain("gx-warning-message", browser.Html);
       }
 
       [Theory]
@@ -95,6 +105,7 @@ namespace Intranetu8.Tests
          string xls = await browser.Download(browser.Location);
          Assert.Equal(17, Regex.Matches(xls, "BGCOLOR=\"#00B050\" style=\"color: #FFF;\"><B>").Count);
          Assert.Equal(new[] {"Proyecto 3", "Proyecto 7"}, Regex.Matches(xls, "<TR><TD align = \"LEFT\" colspan=\"1\">([^<]*) </TD>").Select(m => m.Groups[1].Value));
+         Assert.DoesNotContain(">U3 </TD>", xls);
       }
 
       [Fact]

@@ -119,6 +119,7 @@ namespace GeneXus.Programs {
 			}
 			else
 			{
+				AV9nropagina = 1;
 				AV11textopagina = "No se han encontrado registros";
 				AV16textopagina2 = "No se han encontrado registros";
 			}

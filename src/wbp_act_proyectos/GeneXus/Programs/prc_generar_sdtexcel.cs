@@ -776,7 +776,7 @@ namespace GeneXus.Programs
 		{
 			return new Cursor[] {
 				 new ForEachCursor("P004R2", "scmdbuf",true, GxErrorMask.GX_NOMASK, false, this,0,true )
-				, new ForEachCursor("P004R3", "SELECT [ProyId], [RProyEstReg], [RProyUsu] FROM [ACMPROY20] WITH (NOLOCK) WHERE [ProyId] = ( @A16ProyId) ORDER BY [ProyId], [RProyUsu] ",true, GxErrorMask.GX_NOMASK, false, this,0,true )
+				, new ForEachCursor("P004R3", "SELECT [ProyId], [RProyEstReg], [RProyUsu] FROM [ACMPROY20] WITH (NOLOCK) WHERE [ProyId] = ( @A16ProyId) AND [RProyEstReg] = 'A' ORDER BY [ProyId], [RProyUsu] ",true, GxErrorMask.GX_NOMASK, false, this,0,true )
 			};
 		}
 
