@@ -24,7 +24,7 @@ namespace GeneXus.Programs {
 	public class pract_guardar_auditoria : GXProcedure {
 		public pract_guardar_auditoria( ) : base()
       {
-			context = (IGxContext) new GxContext( );
+			context = new GxContext( );
 			GeneXus.Data.NTier.DataStoreUtil.LoadDataStores(context);
 			dsAFPrivado = context.GetDataStore("AFPrivado");
 			dsDefault = context.GetDataStore("Default");

@@ -24,7 +24,7 @@ namespace GeneXus.Programs {
 	public class prc_act_cargar_responsables : GXProcedure {
 		public prc_act_cargar_responsables( ) : base()
       {
-			context = (IGxContext) new GxContext( );
+			context = new GxContext( );
 			GeneXus.Data.NTier.DataStoreUtil.LoadDataStores(context);
 			dsAFPrivado = context.GetDataStore("AFPrivado");
 			dsDefault = context.GetDataStore("Default");

@@ -404,7 +404,7 @@ namespace GeneXus.Programs
 					A518RProyEstReg = P004R3_A518RProyEstReg[0];
 					n518RProyEstReg = P004R3_n518RProyEstReg[0];
 					A29RProyUsu = P004R3_A29RProyUsu[0];
-					if ( StringUtil.StrCmp(AV14txtResponsable, "") == 0 || String.IsNullOrEmpty(StringUtil.RTrim( AV14txtResponsable)) )
+					if ( String.IsNullOrEmpty(StringUtil.RTrim( AV14txtResponsable)) )
 					{
 						AV14txtResponsable = A29RProyUsu;
 					}

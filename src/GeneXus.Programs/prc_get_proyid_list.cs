@@ -200,7 +200,7 @@ namespace GeneXus.Programs {
 		{
 			String sWhereString = "" ;
 			String scmdbuf = "SELECT T1.[RProyEstReg], T2.[ProyEstReg], T1.[RProyUsu], T1.[ProyId] FROM ([ACMPROY20] T1 INNER JOIN [ACMPROY10] T2 ON T2.[ProyId] = T1.[ProyId])";
-			scmdbuf = scmdbuf + " WHERE (" + new GxDbmsUtils(new GxSqlServer()).ValueList(AV8RProyUsu, "T1.[RProyUsu] IN (", ")") + (")");
+			scmdbuf = scmdbuf + " WHERE (" + new GxDbmsUtils(new GxSqlServer()).ValueList(AV8RProyUsu, "T1.[RProyUsu] IN (", ")") + ")";
 			scmdbuf = scmdbuf + " and (T2.[ProyEstReg] = 'A')";
 			scmdbuf = scmdbuf + " and (T1.[RProyEstReg] = 'A')";
 			scmdbuf = scmdbuf + sWhereString;

@@ -322,14 +322,14 @@ namespace GeneXus.Programs
 
       protected void E121N2( )
       {
-         /* 'AP_VER_DETALLE' Routine */
+         /* 'RESPONSABLE' Routine */
          S182 ();
          if (returnInSub) return;
       }
 
       protected void E201N2( )
       {
-         /* 'AP_EDITAR' Routine */
+         /* Proyresphtml_Click Routine */
          S182 ();
          if (returnInSub) return;
       }
@@ -408,7 +408,7 @@ namespace GeneXus.Programs
 
       protected void E141N2( )
       {
-         /* 'DOFIRST' Routine */
+         /* 'BUSCAR' Routine */
          AV25PageActual = 1;
          AssignAttri("", false, "AV25PageActual", StringUtil.LTrimStr( (decimal)(AV25PageActual), 8, 0));
          subgrid_gotopage( AV25PageActual) ;
@@ -423,7 +423,7 @@ namespace GeneXus.Programs
 
       protected void E151N2( )
       {
-         /* 'DOBUSCAR' Routine */
+         /* 'PAGE PRIMERA' Routine */
          AV25PageActual = 1;
          AssignAttri("", false, "AV25PageActual", StringUtil.LTrimStr( (decimal)(AV25PageActual), 8, 0));
          S202 ();
