@@ -152,7 +152,7 @@ namespace GeneXus.Programs
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("Design", e);
-				throw e ;
+				throw;
 			}
 		}
 

@@ -12,7 +12,6 @@ using GeneXus.XML;
 using System.Xml.Serialization;
 using GeneXus.Search;
 using GeneXus.Mail;
-using GeneXus.Utils;
 using GeneXus.Http;
 namespace GeneXus.Programs
 {
