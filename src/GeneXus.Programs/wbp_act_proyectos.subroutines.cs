@@ -40,7 +40,7 @@ namespace GeneXus.Programs {
 
       protected void E181N2( )
       {
-         AV25PageActual = (int)(AV39TotalPage) ;
+         AV25PageActual = AV39TotalPage;
          AssignAttri("", false, "AV25PageActual", StringUtil.LTrimStr( (decimal)(AV25PageActual), 8, 0));
          /* 'PAGE ULTIMA' Routine */
          S202 ();
